@@ -1,0 +1,9 @@
+namespace LANBERO.Shared.Converters
+{
+    /// <summary>
+    /// Declares no members, so it converts nothing by itself.
+    /// </summary>
+    public class Json
+    {
+    }
+}

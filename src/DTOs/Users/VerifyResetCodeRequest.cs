@@ -1,0 +1,5 @@
+namespace LANBERO.Shared.DTOs.Users
+{
+    /// Data Transfer Object for VerifyResetCode request
+    public record VerifyResetCodeRequest(string Email, string ResetCode);
+}
