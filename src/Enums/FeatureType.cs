@@ -8,7 +8,7 @@ namespace LANBERO.Shared.Enums
     {
         public override CustomEnumeration Clone()
         {
-            throw new NotImplementedException();
+            return new FeatureType(Id, Name);
         }
 
         /// <summary>
