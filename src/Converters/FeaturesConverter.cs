@@ -21,9 +21,9 @@ namespace LANBERO.Shared.Converters
             using var doc = JsonDocument.ParseValue(ref reader);
             var root = doc.RootElement;
 
-            // GetProperty throws KeyNotFoundException rather than JsonException when Type, Id or
-            // Name is absent.
-            var typeName = root.GetProperty("Type").GetString();
+            // A missing Type ends in the JsonException below; GetProperty throws
+            // KeyNotFoundException rather than JsonException when Id or Name is absent.
+            var typeName = root.TryGetProperty("Type", out var type) ? type.GetString() : null;
 
             if (string.IsNullOrEmpty(typeName))
                 throw new JsonException("Type property is missing or invalid.");
