@@ -1,0 +1,10 @@
+namespace LANBERO.Shared.Enums
+{
+    // Status of a subscription
+    public enum SubscriptionStatus
+    {
+        Active,
+        Cancelled,
+        Expired
+    }
+}
