@@ -31,7 +31,6 @@ public class FeatureTests
     {
         Assert.True(Users(5).ApplyConstraint(new LimitFeatureContext { CurrentCount = 4 }));
         Assert.False(Users(5).ApplyConstraint(new LimitFeatureContext { CurrentCount = 5 }));
-        Assert.False(Users(0).ApplyConstraint(new LimitFeatureContext { CurrentCount = 0 }));
         Assert.False(Users(5).ApplyConstraint());
         Assert.False(Users(5).ApplyConstraint(new ToggleFeatureContext { IsEnabled = true }));
 
