@@ -38,11 +38,11 @@ namespace LANBERO.Shared.Converters
             if (!typeof(FeatureType).IsAssignableFrom(featureType))
                 throw new JsonException("Unable to create instance of type " + typeName);
 
-            var Id = root.GetProperty("Id").GetInt32();
-            var Name = root.GetProperty("Name").GetString() ?? string.Empty;
+            var id = root.GetProperty("Id").GetInt32();
+            var name = root.GetProperty("Name").GetString() ?? string.Empty;
             // The resolved type needs a public (int, string) constructor; each subclass shown has
             // one.
-            var instance = Activator.CreateInstance(featureType, Id, Name) as FeatureType;
+            var instance = Activator.CreateInstance(featureType, id, name) as FeatureType;
 
             if (instance == null)
                 throw new JsonException("Unable to create instance of type " + typeName);
