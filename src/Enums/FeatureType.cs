@@ -34,7 +34,7 @@ namespace LANBERO.Shared.Enums
         {
             return new()
             {
-                Description = $"Feature display",
+                Description = "Feature display",
                 IsEnabled = false,
                 Id = id
 

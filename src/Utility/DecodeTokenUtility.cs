@@ -16,7 +16,7 @@ namespace LANBERO.Shared.Utility
             try
             {
                 // Decode the token and extract the principal (claims)
-                System.Security.Claims.ClaimsPrincipal? principal = JwtTokenUtility.DecodeToken(
+                ClaimsPrincipal? principal = JwtTokenUtility.DecodeToken(
                     new TokenDecodeContext {Config = jwtConfig, Token = token});
                 if (principal == null)
                 {
