@@ -3,7 +3,7 @@ using LANBERO.Shared.Enums;
 namespace LANBERO.Shared.DTOs
 {
     // Data Transfer Object for payment summary response
-    public class PaymentSummaryResponse()
+    public class PaymentSummaryResponse
     {
         // Subscription price
         public decimal Price { get; set; }
